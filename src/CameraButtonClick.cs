@@ -1,0 +1,98 @@
+using System;
+using Boo.Lang;
+using Rect = UnityEngine.Rect;
+using UnityEngine;
+
+[Serializable]
+public class CameraButtonClick : MonoBehaviour
+{
+	public Texture2D normalTex = null;
+	public Texture2D hoverTex = null;
+	public float buttonWidth = 0f;
+	public float buttonHeight = 0f;
+	public float buttonLeftX = 0f;
+	public float buttonGap = 0f;
+	public bool mouseOver = false;
+	public GameObject crosshair = null;
+	public int bowlNo = 0;
+	
+	public virtual void OnMouseEnter()
+	{
+		mouseOver = true;
+	}
+	
+	public virtual void OnMouseExit()
+	{
+		mouseOver = false;
+	}
+	
+	/// <summary>
+	/// Each click cycles cam1 to cam2 to cam3 and back to cam1. If none of the three is enabled, a
+	/// click does nothing. The crosshair is hidden on cam2 and cam3.
+	/// </summary>
+	public virtual void OnMouseDown()
+	{
+		bool true_ = true;
+		bowlNo = NextButtonClick.bowlNo;
+		mouseOver = true;
+		if (GameObject.Find("cam1").camera.enabled == true_)
+		{
+			GameObject.Find("cam1").camera.enabled = false;
+			GameObject.Find("cam2").camera.enabled = true;
+			GameObject.Find("cam3").camera.enabled = false;
+			(crosshair.guiTexture as GUITexture).active = false;
+		}
+		else
+		{
+			if (GameObject.Find("cam2").camera.enabled == true_)
+			{
+				GameObject.Find("cam1").camera.enabled = false;
+				GameObject.Find("cam2").camera.enabled = false;
+				GameObject.Find("cam3").camera.enabled = true;
+				(crosshair.guiTexture as GUITexture).active = false;
+			}
+			else
+			{
+				if (GameObject.Find("cam3").camera.enabled == true_)
+				{
+					GameObject.Find("cam1").camera.enabled = true;
+					GameObject.Find("cam2").camera.enabled = false;
+					GameObject.Find("cam3").camera.enabled = false;
+					// The crosshair comes back only while the current bowl, found by the name
+					// "bowl" + bowlNo, is still short of z 975. It is reset to the same centred
+					// rect DragTarget.Start uses.
+					if (!(GameObject.Find(("bowl" + bowlNo)).transform.position.z >= 975))
+					{
+						(crosshair.guiTexture as GUITexture).active = true;
+						(crosshair.guiTexture as GUITexture).pixelInset = new Rect((float)(0 - Screen.width / 12), 67, (float)(Screen.width / 6), (float)(Screen.width / 6));
+					}
+				}
+			}
+		}
+	}
+	
+	public virtual void Update()
+	{
+		buttonWidth = Keys4_android.buttonWidth;
+		buttonHeight = Keys4_android.buttonHeight;
+		buttonGap = Keys4_android.buttonGap;
+		buttonLeftX = Keys4_android.buttonLeftX;
+		// Layout is copied from Keys4_android every frame. A y of (height + gap) * -2 puts this
+		// button two slots down, e.g. -120 for height 50 and gap 10. Only the texture differs
+		// between the branches.
+		if (!(mouseOver))
+		{
+			(this.guiTexture as GUITexture).texture = normalTex;
+			(this.guiTexture as GUITexture).pixelInset = new Rect(buttonLeftX, (buttonHeight + buttonGap) * -2, buttonWidth, buttonHeight);
+		}
+		else
+		{
+			(this.guiTexture as GUITexture).texture = hoverTex;
+			(this.guiTexture as GUITexture).pixelInset = new Rect(buttonLeftX, (buttonHeight + buttonGap) * -2, buttonWidth, buttonHeight);
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

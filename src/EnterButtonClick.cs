@@ -1,0 +1,62 @@
+using System;
+using Boo.Lang;
+using Rect = UnityEngine.Rect;
+using UnityEngine;
+
+[Serializable]
+public class EnterButtonClick : MonoBehaviour
+{
+	public Texture2D normalTex = null;
+	public Texture2D hoverTex = null;
+	public float buttonWidth = 0f;
+	public float buttonHeight = 0f;
+	public float buttonMiddleX = 0f;
+	public float buttonGap = 0f;
+	public bool mouseOver = false;
+	
+	public virtual void OnMouseEnter()
+	{
+		mouseOver = true;
+	}
+	
+	public virtual void OnMouseExit()
+	{
+		mouseOver = false;
+	}
+	
+	/// <summary>
+	/// Both colours get the same value 1, so EnterButton2Click refuses to advance until one is
+	/// changed.
+	/// </summary>
+	public virtual void OnMouseDown()
+	{
+		mouseOver = true;
+		PlayerPrefs.SetInt("FirstBowl", 1);
+		PlayerPrefs.SetInt("P1Colour", 1);
+		PlayerPrefs.SetInt("P2Colour", 1);
+		Application.LoadLevel(2);
+	}
+	
+	public virtual void Update()
+	{
+		buttonWidth = menu_bowl.buttonWidth;
+		buttonHeight = menu_bowl.buttonHeight;
+		buttonGap = menu_bowl.buttonGap;
+		buttonMiddleX = menu_bowl.buttonMiddleX;
+		// x = -width/2 centres the button; y = (height + gap) * -3 puts it three slots down.
+		if (!(mouseOver))
+		{
+			(this.guiTexture as GUITexture).texture = normalTex;
+			(this.guiTexture as GUITexture).pixelInset = new Rect(0 - buttonWidth / 2, (buttonHeight + buttonGap) * -3, buttonWidth, buttonHeight);
+		}
+		else
+		{
+			(this.guiTexture as GUITexture).texture = hoverTex;
+			(this.guiTexture as GUITexture).pixelInset = new Rect(0 - buttonWidth / 2, (buttonHeight + buttonGap) * -3, buttonWidth, buttonHeight);
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

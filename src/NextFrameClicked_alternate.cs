@@ -1,0 +1,103 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class NextFrameClicked_alternate : MonoBehaviour
+{
+	public Texture2D normalTex;
+	public Texture2D hoverTex;
+	public GameObject bowl1;
+	public GameObject bowl2;
+	public GameObject bowl3;
+	public GameObject bowl4;
+	public GameObject bowl5;
+	public GameObject bowl6;
+	public GameObject bowl7;
+	public GameObject bowl8;
+	public GameObject crosshair;
+	public string countColour;
+	public int countNumber;
+	public int bowlNo;
+	public int finalCount;
+	public static int frameNumber;
+	public int totalFrames;
+	public bool bowlsEnd;
+	public float buttonWidth;
+	public float buttonHeight;
+	
+	public float buttonMiddleX;
+	public float buttonGap;
+	public bool mouseOver;
+	
+	//On mouse click function
+	public void OnMouseEnter () {
+		mouseOver = true;
+	}
+	public void OnMouseExit () {
+		mouseOver = false;
+	}
+	/// <summary>
+	/// Same flow as NextFrameClicked, but player one scores only when countColour is "Green", and
+	/// "FirstBowl" is not written.
+	/// </summary>
+	public void OnMouseDown () {
+		mouseOver = true;
+		NextButtonClick.bowlNo = 1;
+		if (countColour == "Green") {
+			// GetInt gives 0 for a missing key, so the first frame adds to zero.
+			finalCount = PlayerPrefs.GetInt("P1Score") + countNumber;
+			PlayerPrefs.SetInt("P1Score", finalCount);
+		} else {
+			finalCount = PlayerPrefs.GetInt("P2Score") + countNumber;
+			PlayerPrefs.SetInt("P2Score", finalCount);
+		}
+		totalFrames = PlayerPrefs.GetInt("TotalFrames");
+		frameNumber = PlayerPrefs.GetInt("FrameNumber");
+		// After the last frame this loads level 0. Otherwise FrameNumber is stored incremented and
+		// level 1 reloads.
+		if (frameNumber == totalFrames) {
+			Application.LoadLevel (0);
+		} else {
+			frameNumber ++;
+			PlayerPrefs.SetInt("FrameNumber",frameNumber );
+			Application.LoadLevel (1);
+		}
+		
+	}
+	
+	//Texture update function
+	public void Update ()
+{ 
+		bool trueBool = true;
+		countColour = Keys4_android.countColour;
+		countNumber = Keys4_android.countNumber;
+		bowlNo = NextButtonClick.bowlNo;
+		// bowlsEnd latches. Once bowl 8 rests past z 971, the button stays visible until the scene
+		// reloads.
+		if (bowlNo == 8) {
+			if (bowl8.transform.rigidbody.velocity.magnitude < 0.001f) {
+				if (bowl8.transform.position.z > 971) {
+					bowlsEnd = true;
+				}
+			}
+		}
+		
+		if (bowlsEnd == trueBool) {
+			guiTexture.enabled = true;
+		} else {
+			guiTexture.enabled = false;
+		}
+		buttonWidth = Keys4_android.buttonWidth;
+		buttonHeight = Keys4_android.buttonHeight;
+		buttonGap = Keys4_android.buttonGap;
+		buttonMiddleX = Keys4_android.buttonMiddleX;
+		if (mouseOver == false) {
+			guiTexture.texture = normalTex;
+			guiTexture.pixelInset = new Rect(buttonMiddleX, (buttonHeight + buttonGap) * -3, buttonWidth, buttonHeight);
+		}
+			else {
+			guiTexture.texture = hoverTex;
+			guiTexture.pixelInset = new Rect(buttonMiddleX, (buttonHeight + buttonGap) * -3, buttonWidth, buttonHeight);
+			}
+}
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class Player2SelectYellow : MonoBehaviour
+{
+	public Texture2D normalTex;
+	public float buttonWidth;
+	public float buttonHeight;
+	public float buttonMiddleX;
+	
+	//On mouse click function
+	public void OnMouseDown() {
+		// Stores 2, which menu_score maps to the yellow texture.
+		PlayerPrefs.SetInt ("P2Colour",2);
+	}
+	
+	//Texture update function
+	public void Update()
+{ 
+		buttonWidth = Screen.width /14;
+		buttonHeight = Screen.height /14;
+		buttonMiddleX = menu_bowl.buttonMiddleX;
+			
+		// Square button, five widths right of buttonMiddleX, between green and blue.
+		guiTexture.pixelInset = new Rect((buttonMiddleX) + buttonWidth*5,  buttonHeight * -5, buttonWidth, buttonWidth);
+}
+}
