@@ -56,7 +56,7 @@ public static class Levels
     {
         var jack = Object("jack", new Vector3(1000, 1.19f, 1030), 0.5f);
         Body(jack);
-        Object("kittymeasure", new Vector3(1000, 1.19f, 1030)).AddComponent<Renderer>();
+        Object("kittymeasure", new Vector3(1000, 1.2f, 1000)).AddComponent<Renderer>();
         for (int i = 1; i <= 8; i++)
         {
             var bowl = Bowl(i);
@@ -116,7 +116,7 @@ public static class Levels
     {
         var jack = Object("jack", new Vector3(1000, 1.19f, 1030), 0.5f);
         Body(jack);
-        if (measure) Object("kittymeasure", new Vector3(1000, 1.19f, 1030)).AddComponent<Renderer>();
+        if (measure) Object("kittymeasure", new Vector3(1000, 1.2f, 1000)).AddComponent<Renderer>();
         for (int i = 1; i <= bowls; i++)
         {
             var bowl = Bowl(i);
