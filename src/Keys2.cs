@@ -18,13 +18,14 @@ public class Keys2 : MonoBehaviour {
 		((Bowls2)bowl1.GetComponent(typeof(Bowls2))).enabled = false;		
 		((Bowls2)bowl2.GetComponent(typeof(Bowls2))).enabled = false;
 		((Bowls2)bowl3.GetComponent(typeof(Bowls2))).enabled = false;	
+		((Bowls2)bowl4.GetComponent(typeof(Bowls2))).enabled = false;
 
 		// Disable gravity on all bowls:
 
 		bowl1.rigidbody.useGravity = false;
-		// Gravity is set off for only three of the four bowls here.
 		bowl2.rigidbody.useGravity = false;
 		bowl3.rigidbody.useGravity = false;
+		bowl4.rigidbody.useGravity = false;
 
 		// Set the current bowl to the first:
 
