@@ -520,11 +520,10 @@ public class Keys4_android : MonoBehaviour
 		countNumber = 0;
 		bool flag3 = true;
 		int num5 = 0;
-		// Walks outward from the nearest counted bowl and counts that player's counted bowls. Once
-		// a bowl of the other colour appears, flag3 stops all further counting. For example, ranks
-		// A, A, B, A give a count of 2. The upper bound 8 - num4 shrinks as num4 grows, so with
-		// num4 = 4 or more the loop never runs.
-		for (int l = num4; l < 8 - num4; l++)
+		// Walks outward from the nearest counted bowl to the last rank and counts that player's
+		// counted bowls. Once a bowl of the other colour appears, flag3 stops all further counting.
+		// For example, ranks A, A, B, A give a count of 2.
+		for (int l = num4; l < 8; l++)
 		{
 			if (finalArray[l][0] == countColour && flag3 == flag)
 			{

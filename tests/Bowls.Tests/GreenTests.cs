@@ -129,6 +129,17 @@ public class GreenTests : GameTest
         Assert.Equal(("2", "0"), (Keys4_android.bowlMode3, Keys4_android.bowlMode1));
     }
 
+    [Fact]
+    public void ShotCountRunsToTheLastRankWhenTheNearestBowlsAreDead()
+    {
+        StartGreen();
+        // Bowls 1, 3, 5 and 7 lie dead in the ditch, nearer the jack than the live even bowls.
+        for (int odd = 1; odd <= 7; odd += 2) Place(odd, 1000 + odd * 0.3f, 1056, "1");
+        for (int even = 2; even <= 8; even += 2) Place(even, 1000 + even, 999 + even / 2, "1");
+        Run("frames 2");
+        Assert.Equal(("Player2Colour", 4), (Keys4_android.countColour, Keys4_android.countNumber));
+    }
+
     [Theory]
     [InlineData(1)]
     [InlineData(7)]
