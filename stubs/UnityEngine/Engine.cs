@@ -64,9 +64,13 @@ namespace UnityEngine
             }
             foreach (var coroutine in coroutines.ToList())
             {
-                // A frame takes real time while a request is out.
-                if (coroutine.routine.Current is WWW www && !www.isDone) www.Wait(TimeSpan.FromSeconds(Time.deltaTime));
-                if (!(coroutine.routine.Current is WWW pending && !pending.isDone)) Step(coroutine.behaviour, coroutine.routine);
+                if (coroutine.routine.Current is WWW www && !www.isDone)
+                {
+                    // A frame takes real time while a request is out.
+                    www.Wait(TimeSpan.FromSeconds(Time.deltaTime));
+                    if (!www.isDone) continue;
+                }
+                Step(coroutine.behaviour, coroutine.routine);
             }
             EndFrame();
         }
@@ -97,7 +101,10 @@ namespace UnityEngine
             objects.Remove(go);
         }
 
-        /// <summary>A pointer message, as Unity sends it: none to an inactive object or a disabled GUITexture.</summary>
+        /// <summary>
+        /// A message to the object's enabled behaviours, as Unity sends pointer and collision
+        /// messages: none to an inactive object or to a GUITexture that is not enabled.
+        /// </summary>
         public static void Send(GameObject go, string message, params object[] args)
         {
             if (!go || !go.active || (go.guiTexture != null && !go.guiTexture.enabled)) return;

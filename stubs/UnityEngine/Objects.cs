@@ -59,7 +59,7 @@ namespace UnityEngine
 
         /// <summary>The first active object of that name, or null.</summary>
         public static GameObject Find(string name) =>
-            Engine.objects.FirstOrDefault(o => o.active && !o.destroyed && o.name == name);
+            Engine.objects.FirstOrDefault(o => o.active && o.name == name);
     }
 
     public class Component : Object
