@@ -27,17 +27,19 @@ public class Host
     {
         string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0) return;
+        var n = new float[words.Length - 1];
+        bool numbers = Enumerable.Range(1, n.Length).All(i => float.TryParse(words[i], NumberStyles.Float, CultureInfo.InvariantCulture, out n[i - 1]));
         switch (words[0])
         {
-            case "load" when words.Length == 2:
-                Engine.Load(int.Parse(words[1], CultureInfo.InvariantCulture));
+            case "load" when numbers && n.Length == 1 && n[0] is 0 or 1 or 2 or 3 or 4 or 5 or 6 or 7 or 8 or 9:
+                Engine.Load((int)n[0]);
                 break;
-            case "screen" when words.Length == 3:
-                Screen.width = int.Parse(words[1], CultureInfo.InvariantCulture);
-                Screen.height = int.Parse(words[2], CultureInfo.InvariantCulture);
+            case "screen" when numbers && n.Length == 2:
+                Screen.width = (int)n[0];
+                Screen.height = (int)n[1];
                 break;
-            case "mouse" when words.Length == 3:
-                Input.mousePosition = new Vector3(float.Parse(words[1], CultureInfo.InvariantCulture), float.Parse(words[2], CultureInfo.InvariantCulture), 0);
+            case "mouse" when numbers && n.Length == 2:
+                Input.mousePosition = new Vector3(n[0], n[1], 0);
                 break;
             case "key" when words.Length == 2:
                 Input.Press(words[1]);
@@ -45,8 +47,8 @@ public class Host
             case "send" when words.Length == 3:
                 if (Find(words[1]) is GameObject target) Engine.Send(target, words[2]);
                 break;
-            case "frames" when words.Length == 2:
-                for (int i = int.Parse(words[1], CultureInfo.InvariantCulture); i > 0 && Running; i--) Engine.Frame();
+            case "frames" when numbers && n.Length == 1:
+                for (int i = (int)n[0]; i > 0 && Running; i--) Engine.Frame();
                 break;
             case "show" when words.Length == 2:
                 if (Find(words[1]) is GameObject shown) Show(shown);
