@@ -146,7 +146,6 @@ public class GreenTests : GameTest
     [InlineData(8)]
     public void MeasureShowsOnTheJackSizedByThePointer(int level)
     {
-        StartGreen();
         Run("load " + level, "frames 1", "mouse 600 300", "key m", "frames 1");
         var ring = Find("kittymeasure").transform;
         Assert.Equal(0.2f, Find("kittymeasure").renderer.material.color.a);
