@@ -365,6 +365,7 @@ public class Keys4_android : MonoBehaviour
 		if (Input.GetKey("r"))
 		{
 			Application.LoadLevel(0);
+			NextButtonClick.bowlNo = 1;
 		}
 		if (Input.GetKey(KeyCode.Escape))
 		{

@@ -201,8 +201,9 @@ public class GreenTests : GameTest
         Assert.Equal((0, 1), (Application.loadedLevel, NextButtonClick.bowlNo));
 
         StartGreen();
+        NextButtonClick.bowlNo = 3;
         Run("key r", "frames 1");
-        Assert.Equal(0, Application.loadedLevel);
+        Assert.Equal((0, 1), (Application.loadedLevel, NextButtonClick.bowlNo));
 
         StartGreen();
         Run("key escape", "frames 1");
