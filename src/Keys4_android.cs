@@ -522,7 +522,8 @@ public class Keys4_android : MonoBehaviour
 		bool flag3 = true;
 		int num5 = 0;
 		// Walks outward from the nearest counted bowl to the last rank and counts that player's
-		// counted bowls. Once a bowl of the other colour appears, flag3 stops all further counting.
+		// counted bowls. Once a counted bowl (mode not "0") of the other colour appears, flag3 stops
+		// all further counting.
 		// For example, ranks A, A, B, A give a count of 2.
 		for (int l = num4; l < 8; l++)
 		{
@@ -533,7 +534,7 @@ public class Keys4_android : MonoBehaviour
 					countNumber++;
 				}
 			}
-			else
+			else if (finalArray[l][2] != "0")
 			{
 				flag3 = false;
 			}

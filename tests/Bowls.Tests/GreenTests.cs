@@ -138,6 +138,11 @@ public class GreenTests : GameTest
         for (int even = 2; even <= 8; even += 2) Place(even, 1000 + even, 999 + even / 2, "1");
         Run("frames 2");
         Assert.Equal(("Player2Colour", 4), (Keys4_android.countColour, Keys4_android.countNumber));
+
+        // A dead odd bowl ranked between the live even bowls does not end their count.
+        Place(1, 1000, 1058.4f, "1");
+        Run("frames 2");
+        Assert.Equal(("Player2Colour", 4), (Keys4_android.countColour, Keys4_android.countNumber));
     }
 
     [Theory]
