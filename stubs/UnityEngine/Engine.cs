@@ -46,12 +46,7 @@ namespace UnityEngine
         public static void Frame()
         {
             time += Time.deltaTime;
-            foreach (var behaviour in Behaviours())
-                if (!behaviour.started && Live(behaviour))
-                {
-                    behaviour.started = true;
-                    Call(behaviour, "Start");
-                }
+            StartDue();
             Physics();
             foreach (var message in new[] { "Update", "LateUpdate" })
                 foreach (var behaviour in Behaviours())
@@ -73,6 +68,17 @@ namespace UnityEngine
                 Step(coroutine.behaviour, coroutine.routine);
             }
             EndFrame();
+        }
+
+        /// <summary>Start for the live behaviours that have not started yet.</summary>
+        static void StartDue()
+        {
+            foreach (var behaviour in Behaviours())
+                if (!behaviour.started && Live(behaviour))
+                {
+                    behaviour.started = true;
+                    Call(behaviour, "Start");
+                }
         }
 
         static void EndFrame()
@@ -103,10 +109,12 @@ namespace UnityEngine
 
         /// <summary>
         /// A message to the object's enabled behaviours, as Unity sends pointer and collision
-        /// messages: none to an inactive object or to a GUITexture that is not enabled.
+        /// messages: none to an inactive object or to a GUITexture that is not enabled. Start
+        /// for those due runs first, as in Unity no message comes before a scene's Start.
         /// </summary>
         public static void Send(GameObject go, string message, params object[] args)
         {
+            StartDue();
             if (!go || !go.active || (go.guiTexture != null && !go.guiTexture.enabled)) return;
             foreach (var behaviour in go.components.OfType<MonoBehaviour>().ToList())
                 if (behaviour.enabled) Call(behaviour, message, args);

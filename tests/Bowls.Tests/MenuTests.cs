@@ -45,11 +45,10 @@ public class MenuTests : GameTest
         PlayerPrefs.SetInt("FrameNumber", 3);
         Run("load 3", "frames 1");
         Assert.Equal(1, PlayerPrefs.GetInt("TotalFrames"));
-        Run("send eightEnds OnMouseDown");
-        Assert.Equal(8, PlayerPrefs.GetInt("TotalFrames"));
-        Run("send enter OnMouseDown", "frames 1");
+        // Clicked as soon as the level loads, as a player following the README does.
+        Run("load 3", "send eightEnds OnMouseDown", "send enter OnMouseDown", "frames 1");
         Assert.Equal(1, Application.loadedLevel);
-        Assert.Equal((0, 0, 1), (PlayerPrefs.GetInt("P1Score"), PlayerPrefs.GetInt("P2Score"), PlayerPrefs.GetInt("FrameNumber")));
+        Assert.Equal((8, 0, 0, 1), (PlayerPrefs.GetInt("TotalFrames"), PlayerPrefs.GetInt("P1Score"), PlayerPrefs.GetInt("P2Score"), PlayerPrefs.GetInt("FrameNumber")));
     }
 
     [Theory]
