@@ -523,8 +523,7 @@ public class Keys4_android : MonoBehaviour
 		int num5 = 0;
 		// Walks outward from the nearest counted bowl to the last rank and counts that player's
 		// counted bowls. Once a counted bowl (mode not "0") of the other colour appears, flag3 stops
-		// all further counting.
-		// For example, ranks A, A, B, A give a count of 2.
+		// all further counting. For example, ranks A, A, B, A give a count of 2.
 		for (int l = num4; l < 8; l++)
 		{
 			if (finalArray[l][0] == countColour && flag3 == flag)
