@@ -52,7 +52,7 @@ public class DragTarget_tablet : MonoBehaviour
 		}
 		else
 		{
-			crosshairX = ((this.guiTexture as GUITexture).pixelInset.x + 5);
+			crosshairX = (this.guiTexture as GUITexture).pixelInset.x;
 			crosshairY = (this.guiTexture as GUITexture).pixelInset.y + 70;
 		}
 	}

@@ -487,8 +487,8 @@ public class Keys4_android : MonoBehaviour
 			};
 		}
 		// Rank sort: a bowl's slot is the number of bowls strictly closer than it. For example,
-		// distances 2, 5, 1 get slots 1, 2, 0. Equal distances land in the same slot, and the
-		// later bowl overwrites the earlier one.
+		// distances 2, 5, 1 get slots 1, 2, 0. A bowl whose distance equals an earlier one's takes
+		// the next free slot.
 		for (int i = 0; i < 8; i++)
 		{
 			int num3 = 0;
@@ -502,6 +502,7 @@ public class Keys4_android : MonoBehaviour
 					num3++;
 				}
 			}
+			while (finalArray[num3][0] != "0") num3++;
 			finalArray[num3] = distArray[i];
 		}
 		bool flag2 = true;

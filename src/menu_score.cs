@@ -19,8 +19,10 @@ public class menu_score : MonoBehaviour
 			// GetInt gives 0 for keys never set.
 			P1Score = PlayerPrefs.GetInt("P1Score");
 			P2Score = PlayerPrefs.GetInt("P2Score");
-			// Equal scores fall to the else branch and read as a player two win.
-			if (P1Score > P2Score) {
+			// Equal scores are a draw, and the bowl keeps its texture.
+			if (P1Score == P2Score) {
+				readout.text = "A draw... "+P1Score+" to "+P2Score;
+			} else if (P1Score > P2Score) {
 
 				readout.text = "Player One wins... by "+P1Score+" to "+P2Score;
 				thisColour = PlayerPrefs.GetInt("P1Colour");
