@@ -1,6 +1,4 @@
 using System;
-using Boo.Lang;
-using Rect = UnityEngine.Rect;
 using UnityEngine;
 
 [Serializable]
