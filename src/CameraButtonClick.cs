@@ -38,7 +38,7 @@ public class CameraButtonClick : MonoBehaviour
 			GameObject.Find("cam1").camera.enabled = false;
 			GameObject.Find("cam2").camera.enabled = true;
 			GameObject.Find("cam3").camera.enabled = false;
-			(crosshair.guiTexture as GUITexture).active = false;
+			crosshair.guiTexture.active = false;
 		}
 		else
 		{
@@ -47,7 +47,7 @@ public class CameraButtonClick : MonoBehaviour
 				GameObject.Find("cam1").camera.enabled = false;
 				GameObject.Find("cam2").camera.enabled = false;
 				GameObject.Find("cam3").camera.enabled = true;
-				(crosshair.guiTexture as GUITexture).active = false;
+				crosshair.guiTexture.active = false;
 			}
 			else
 			{
@@ -61,8 +61,8 @@ public class CameraButtonClick : MonoBehaviour
 					// rect DragTarget.Start uses.
 					if (!(GameObject.Find(("bowl" + bowlNo)).transform.position.z >= 975))
 					{
-						(crosshair.guiTexture as GUITexture).active = true;
-						(crosshair.guiTexture as GUITexture).pixelInset = new Rect((float)(0 - Screen.width / 12), 67, (float)(Screen.width / 6), (float)(Screen.width / 6));
+						crosshair.guiTexture.active = true;
+						crosshair.guiTexture.pixelInset = new Rect(0 - Screen.width / 12, 67, Screen.width / 6, Screen.width / 6);
 					}
 				}
 			}
@@ -80,13 +80,13 @@ public class CameraButtonClick : MonoBehaviour
 		// between the branches.
 		if (!(mouseOver))
 		{
-			(this.guiTexture as GUITexture).texture = normalTex;
-			(this.guiTexture as GUITexture).pixelInset = new Rect(buttonLeftX, (buttonHeight + buttonGap) * -2, buttonWidth, buttonHeight);
+			guiTexture.texture = normalTex;
+			guiTexture.pixelInset = new Rect(buttonLeftX, (buttonHeight + buttonGap) * -2, buttonWidth, buttonHeight);
 		}
 		else
 		{
-			(this.guiTexture as GUITexture).texture = hoverTex;
-			(this.guiTexture as GUITexture).pixelInset = new Rect(buttonLeftX, (buttonHeight + buttonGap) * -2, buttonWidth, buttonHeight);
+			guiTexture.texture = hoverTex;
+			guiTexture.pixelInset = new Rect(buttonLeftX, (buttonHeight + buttonGap) * -2, buttonWidth, buttonHeight);
 		}
 	}
 	

@@ -22,15 +22,15 @@ public class DragTarget : MonoBehaviour
 	
 	public virtual void OnMouseExit()
 	{
-		(this.guiTexture as GUITexture).texture = normalTex;
+		guiTexture.texture = normalTex;
 	}
 	
 	public virtual void OnMouseDown()
 	{
 		// Keeps the pointer's offset inside the box, so grabbing it does not snap its corner to
 		// the pointer.
-		dragStartX = Input.mousePosition.x - (this.guiTexture as GUITexture).pixelInset.x;
-		dragStartY = Input.mousePosition.y - (this.guiTexture as GUITexture).pixelInset.y;
+		dragStartX = Input.mousePosition.x - guiTexture.pixelInset.x;
+		dragStartY = Input.mousePosition.y - guiTexture.pixelInset.y;
 		dragStart = true;
 	}
 	
@@ -46,14 +46,14 @@ public class DragTarget : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		(this.guiTexture as GUITexture).pixelInset = new Rect((float)(0 - Screen.width / 12), 67, (float)(Screen.width / 6), (float)(Screen.width / 6));
+		guiTexture.pixelInset = new Rect(0 - Screen.width / 12, 67, Screen.width / 6, Screen.width / 6);
 	}
 	
 	public virtual void Update()
 	{
 		if (dragStart)
 		{
-			(this.guiTexture as GUITexture).pixelInset = new Rect((float)(Input.mousePosition.x - dragStartX), (float)(Input.mousePosition.y - dragStartY), (float)(Screen.width / 6), (float)(Screen.width / 6));
+			guiTexture.pixelInset = new Rect((float)(Input.mousePosition.x - dragStartX), (float)(Input.mousePosition.y - dragStartY), Screen.width / 6, Screen.width / 6);
 			crosshairX = Input.mousePosition.x - dragStartX;
 			// crosshairY is the box's bottom edge plus height/6: 67 + 100 = 167 on a 600 px
 			// screen.
@@ -61,8 +61,8 @@ public class DragTarget : MonoBehaviour
 		}
 		else
 		{
-			crosshairX = (this.guiTexture as GUITexture).pixelInset.x;
-			crosshairY = (this.guiTexture as GUITexture).pixelInset.y + Screen.height / 6;
+			crosshairX = guiTexture.pixelInset.x;
+			crosshairY = guiTexture.pixelInset.y + Screen.height / 6;
 		}
 	}
 	

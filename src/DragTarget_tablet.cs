@@ -18,15 +18,15 @@ public class DragTarget_tablet : MonoBehaviour
 	
 	public virtual void OnMouseExit()
 	{
-		(this.guiTexture as GUITexture).texture = normalTex;
+		guiTexture.texture = normalTex;
 	}
 	
 	public virtual void OnMouseDown()
 	{
 		// Keeps the pointer's offset inside the box, so grabbing it does not snap its corner to
 		// the pointer.
-		dragStartX = Input.mousePosition.x - (this.guiTexture as GUITexture).pixelInset.x;
-		dragStartY = Input.mousePosition.y - (this.guiTexture as GUITexture).pixelInset.y;
+		dragStartX = Input.mousePosition.x - guiTexture.pixelInset.x;
+		dragStartY = Input.mousePosition.y - guiTexture.pixelInset.y;
 		dragStart = true;
 	}
 	
@@ -44,14 +44,14 @@ public class DragTarget_tablet : MonoBehaviour
 	{
 		if (dragStart)
 		{
-			(this.guiTexture as GUITexture).pixelInset = new Rect((float)(Input.mousePosition.x - dragStartX), (float)(Input.mousePosition.y - dragStartY), (float)140, (float)140);
+			guiTexture.pixelInset = new Rect((float)(Input.mousePosition.x - dragStartX), (float)(Input.mousePosition.y - dragStartY), 140, 140);
 			crosshairX = Input.mousePosition.x - dragStartX;
 			crosshairY = Input.mousePosition.y - dragStartY + 70;
 		}
 		else
 		{
-			crosshairX = (this.guiTexture as GUITexture).pixelInset.x;
-			crosshairY = (this.guiTexture as GUITexture).pixelInset.y + 70;
+			crosshairX = guiTexture.pixelInset.x;
+			crosshairY = guiTexture.pixelInset.y + 70;
 		}
 	}
 	

@@ -43,13 +43,13 @@ public class EnterButton2Click : MonoBehaviour
 		// x = -width/2 centres the button; y = (height + gap) * -3 puts it three slots down.
 		if (!(mouseOver))
 		{
-			(this.guiTexture as GUITexture).texture = normalTex;
-			(this.guiTexture as GUITexture).pixelInset = new Rect(0 - buttonWidth / 2, (buttonHeight + buttonGap) * -3, buttonWidth, buttonHeight);
+			guiTexture.texture = normalTex;
+			guiTexture.pixelInset = new Rect(0 - buttonWidth / 2, (buttonHeight + buttonGap) * -3, buttonWidth, buttonHeight);
 		}
 		else
 		{
-			(this.guiTexture as GUITexture).texture = hoverTex;
-			(this.guiTexture as GUITexture).pixelInset = new Rect(0 - buttonWidth / 2, (buttonHeight + buttonGap) * -3, buttonWidth, buttonHeight);
+			guiTexture.texture = hoverTex;
+			guiTexture.pixelInset = new Rect(0 - buttonWidth / 2, (buttonHeight + buttonGap) * -3, buttonWidth, buttonHeight);
 		}
 	}
 	
