@@ -222,10 +222,6 @@ public class Keys4_android : MonoBehaviour
 		};
 	}
 
-	static Keys4_android()
-	{
-	}
-
 	/// <summary>
 	/// Runs once when the scene loads: resets every bowl to mode "0", maps the saved colour choices
 	/// to textures, and parks all eight bowls with their scripts off and gravity off until their
@@ -351,7 +347,6 @@ public class Keys4_android : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool flag = true;
 		screenWidth = Screen.width;
 		screenHeight = Screen.height;
 		lollipopWidth = screenWidth / 8f;
@@ -380,24 +375,20 @@ public class Keys4_android : MonoBehaviour
 			// on the jack in X and Z only, so its height stays as placed.
 			if (kittymeasure.renderer.material.color.a == 0f)
 			{
-				float a = 0.2f;
 				Color color = kittymeasure.renderer.material.color;
-				color.a = a;
+				color.a = 0.2f;
 				kittymeasure.renderer.material.color = color;
-				float x = base.transform.position.x;
 				Vector3 position = kittymeasure.transform.position;
-				position.x = x;
+				position.x = base.transform.position.x;
 				kittymeasure.transform.position = position;
-				float z = base.transform.position.z;
 				Vector3 position2 = kittymeasure.transform.position;
-				position2.z = z;
+				position2.z = base.transform.position.z;
 				kittymeasure.transform.position = position2;
 			}
 			else
 			{
-				int a2 = 0;
 				Color color3 = kittymeasure.renderer.material.color;
-				color3.a = a2;
+				color3.a = 0f;
 				kittymeasure.renderer.material.color = color3;
 			}
 		}
@@ -407,13 +398,12 @@ public class Keys4_android : MonoBehaviour
 		{
 			// The measure is sized from the mouse's horizontal screen fraction times 30. For
 			// example, a mouse at half the screen width gives a scale of 15 on both X and Z.
-			float num = Input.mousePosition.x / (float)Screen.width * 30f;
+			float scale = Input.mousePosition.x / Screen.width * 30f;
 			Vector3 localScale = kittymeasure.transform.localScale;
-			localScale.z = num;
+			localScale.z = scale;
 			kittymeasure.transform.localScale = localScale;
-			float num2 = num;
 			Vector3 localScale2 = kittymeasure.transform.localScale;
-			localScale2.x = num2;
+			localScale2.x = scale;
 			kittymeasure.transform.localScale = localScale2;
 		}
 		// Distances are taken in the ground plane only; height differences are ignored. For
@@ -442,7 +432,7 @@ public class Keys4_android : MonoBehaviour
 		dist6 = Mathf.Sqrt((float)(dist6X * dist6X + dist6Z * dist6Z));
 		dist7 = Mathf.Sqrt((float)(dist7X * dist7X + dist7Z * dist7Z));
 		dist8 = Mathf.Sqrt((float)(dist8X * dist8X + dist8Z * dist8Z));
-		string text = null;
+		string distanceText = null;
 		// finalArray is rebuilt each frame. Any rank slot that no bowl lands in keeps the
 		// placeholder row {"0","0","0"}.
 		finalArray = new string[8][]
@@ -491,43 +481,42 @@ public class Keys4_android : MonoBehaviour
 		// the next free slot.
 		for (int i = 0; i < 8; i++)
 		{
-			int num3 = 0;
-			text = distArray[i][1];
+			int slot = 0;
+			distanceText = distArray[i][1];
 			for (int j = 0; j < 8; j++)
 			{
 				// Distances go through ToString and back through float.Parse under the same
 				// culture, so they compare as the numbers shown.
-				if (!(float.Parse(text) <= float.Parse(distArray[j][1])))
+				if (float.Parse(distanceText) > float.Parse(distArray[j][1]))
 				{
-					num3++;
+					slot++;
 				}
 			}
-			while (finalArray[num3][0] != "0") num3++;
-			finalArray[num3] = distArray[i];
+			while (finalArray[slot][0] != "0") slot++;
+			finalArray[slot] = distArray[i];
 		}
-		bool flag2 = true;
-		int num4 = 0;
-		// Finds the closest ranked bowl whose mode is not "0", meaning it is still counted. flag2
-		// stops the search at the first match. If none qualifies, the index stays 0.
+		bool searching = true;
+		int nearest = 0;
+		// Finds the closest ranked bowl whose mode is not "0", meaning it is still counted.
+		// searching ends at the first match. If none qualifies, the index stays 0.
 		for (int k = 0; k < 8; k++)
 		{
-			if (finalArray[k][2] != "0" && flag2 == flag)
+			if (finalArray[k][2] != "0" && searching)
 			{
-				flag2 = false;
-				num4 = k;
+				searching = false;
+				nearest = k;
 			}
 		}
 		// The colour tag of that nearest counted bowl decides which player is holding shot.
-		countColour = finalArray[num4][0];
+		countColour = finalArray[nearest][0];
 		countNumber = 0;
-		bool flag3 = true;
-		int num5 = 0;
+		bool counting = true;
 		// Walks outward from the nearest counted bowl to the last rank and counts that player's
-		// counted bowls. Once a counted bowl (mode not "0") of the other colour appears, flag3 stops
+		// counted bowls. Once a counted bowl (mode not "0") of the other colour appears, counting stops
 		// all further counting. For example, ranks A, A, B, A give a count of 2.
-		for (int l = num4; l < 8; l++)
+		for (int l = nearest; l < 8; l++)
 		{
-			if (finalArray[l][0] == countColour && flag3 == flag)
+			if (finalArray[l][0] == countColour && counting)
 			{
 				if (finalArray[l][2] != "0")
 				{
@@ -536,7 +525,7 @@ public class Keys4_android : MonoBehaviour
 			}
 			else if (finalArray[l][2] != "0")
 			{
-				flag3 = false;
+				counting = false;
 			}
 		}
 		// Only the bowl matching bowlNo is switched on here. Bowls enabled on earlier frames are
@@ -617,7 +606,7 @@ public class Keys4_android : MonoBehaviour
 	{
 		// Chalking only counts while the jack itself is short of z 1055, the same limit Update
 		// uses for bowls.
-		if (!(base.transform.position.z >= 1055f))
+		if (base.transform.position.z < 1055f)
 		{
 			// Bowls are matched by GameObject name, so renaming "bowl1" to "bowl8" in the scene
 			// would stop chalking.
