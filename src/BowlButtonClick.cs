@@ -61,7 +61,7 @@ public class BowlButtonClick : MonoBehaviour
         {
             // Needs an object named bowl8 present. The button greys out once bowl 8's z passes
             // 980; at exactly 980 it stays live.
-            if (!(GameObject.Find("bowl" + bowlNo).transform.position.z <= 980))
+            if (GameObject.Find("bowl" + bowlNo).transform.position.z > 980)
             {
                 guiTexture.texture = disabledTex;
                 guiTexture.pixelInset = new Rect(buttonLeftX, 0, buttonWidth, buttonHeight);

@@ -30,10 +30,9 @@ public class CameraButtonClick : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		bool true_ = true;
 		bowlNo = NextButtonClick.bowlNo;
 		mouseOver = true;
-		if (GameObject.Find("cam1").camera.enabled == true_)
+		if (GameObject.Find("cam1").camera.enabled)
 		{
 			GameObject.Find("cam1").camera.enabled = false;
 			GameObject.Find("cam2").camera.enabled = true;
@@ -42,7 +41,7 @@ public class CameraButtonClick : MonoBehaviour
 		}
 		else
 		{
-			if (GameObject.Find("cam2").camera.enabled == true_)
+			if (GameObject.Find("cam2").camera.enabled)
 			{
 				GameObject.Find("cam1").camera.enabled = false;
 				GameObject.Find("cam2").camera.enabled = false;
@@ -51,7 +50,7 @@ public class CameraButtonClick : MonoBehaviour
 			}
 			else
 			{
-				if (GameObject.Find("cam3").camera.enabled == true_)
+				if (GameObject.Find("cam3").camera.enabled)
 				{
 					GameObject.Find("cam1").camera.enabled = true;
 					GameObject.Find("cam2").camera.enabled = false;
@@ -59,7 +58,7 @@ public class CameraButtonClick : MonoBehaviour
 					// The crosshair comes back only while the current bowl, found by the name
 					// "bowl" + bowlNo, is still short of z 975. It is reset to the same centred
 					// rect DragTarget.Start uses.
-					if (!(GameObject.Find(("bowl" + bowlNo)).transform.position.z >= 975))
+					if (GameObject.Find("bowl" + bowlNo).transform.position.z < 975)
 					{
 						crosshair.guiTexture.active = true;
 						crosshair.guiTexture.pixelInset = new Rect(0 - Screen.width / 12, 67, Screen.width / 6, Screen.width / 6);
@@ -78,7 +77,7 @@ public class CameraButtonClick : MonoBehaviour
 		// Layout is copied from Keys4_android every frame. A y of (height + gap) * -2 puts this
 		// button two slots down, e.g. -120 for height 50 and gap 10. Only the texture differs
 		// between the branches.
-		if (!(mouseOver))
+		if (!mouseOver)
 		{
 			guiTexture.texture = normalTex;
 			guiTexture.pixelInset = new Rect(buttonLeftX, (buttonHeight + buttonGap) * -2, buttonWidth, buttonHeight);

@@ -41,7 +41,7 @@ public class EnterButton2Click : MonoBehaviour
 		buttonGap = menu_bowl.buttonGap;
 		buttonMiddleX = menu_bowl.buttonMiddleX;
 		// x = -width/2 centres the button; y = (height + gap) * -3 puts it three slots down.
-		if (!(mouseOver))
+		if (!mouseOver)
 		{
 			guiTexture.texture = normalTex;
 			guiTexture.pixelInset = new Rect(0 - buttonWidth / 2, (buttonHeight + buttonGap) * -3, buttonWidth, buttonHeight);

@@ -47,7 +47,7 @@ public class EnterButton3Click : MonoBehaviour
 		buttonHeight = menu_bowl.buttonHeight;
 		buttonGap = menu_bowl.buttonGap;
 		buttonMiddleX = menu_bowl.buttonMiddleX;
-		if (!(mouseOver))
+		if (!mouseOver)
 		{
 			guiTexture.texture = normalTex;
 			guiTexture.pixelInset = new Rect(0 - buttonWidth / 2, (buttonHeight + buttonGap) * -3, buttonWidth, buttonHeight);

@@ -72,7 +72,6 @@ public class NextFrameClicked : MonoBehaviour
 	//Texture update function
 	public void Update ()
 { 
-		bool trueBool = true;
 		countColour = Keys4_android.countColour;
 		countNumber = Keys4_android.countNumber;
 		bowlNo = NextButtonClick.bowlNo;
@@ -86,7 +85,7 @@ public class NextFrameClicked : MonoBehaviour
 			}
 		}
 		
-		if (bowlsEnd == trueBool) {
+		if (bowlsEnd) {
 			guiTexture.enabled = true;
 		} else {
 			guiTexture.enabled = false;

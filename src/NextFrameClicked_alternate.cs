@@ -68,7 +68,6 @@ public class NextFrameClicked_alternate : MonoBehaviour
 	//Texture update function
 	public void Update ()
 { 
-		bool trueBool = true;
 		countColour = Keys4_android.countColour;
 		countNumber = Keys4_android.countNumber;
 		bowlNo = NextButtonClick.bowlNo;
@@ -82,7 +81,7 @@ public class NextFrameClicked_alternate : MonoBehaviour
 			}
 		}
 		
-		if (bowlsEnd == trueBool) {
+		if (bowlsEnd) {
 			guiTexture.enabled = true;
 		} else {
 			guiTexture.enabled = false;
